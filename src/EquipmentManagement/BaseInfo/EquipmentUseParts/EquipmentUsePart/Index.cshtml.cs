@@ -1,0 +1,33 @@
+using Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentUseParts;
+using System;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Mvc;
+
+using System.ComponentModel.DataAnnotations;
+using Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form;
+
+namespace Zalvotia.Ics.EquipmentManagement.Web.Pages.EquipmentManagement.BaseInfo.EquipmentUseParts.EquipmentUsePart;
+
+public class EquipmentUsePartFilterInput
+{
+    [FormControlSize(AbpFormControlSize.Small)]
+    [Display(Name = "EquipmentUsePartName")]
+    public string? Name { get; set; }
+
+    [FormControlSize(AbpFormControlSize.Small)]
+    [Display(Name = "EquipmentUsePartNo")]
+    public string? No { get; set; }
+}
+
+/// <summary>
+/// Filter values are only rendered as form fields; this handler applies no filtering itself.
+/// </summary>
+public class IndexModel : EquipmentManagementPageModel
+{
+    public EquipmentUsePartFilterInput EquipmentUsePartFilter { get; set; }
+
+    public virtual async Task OnGetAsync()
+    {
+        await Task.CompletedTask;
+    }
+}
