@@ -32,6 +32,7 @@ public class ImportModalModel : EquipmentManagementPageModel
     /// </summary>
     [DataType(DataType.Upload)]
     [Display(Name = "设备来源Excel文件")]
+    [BindProperty]
     public IFormFile? UploadFile { get; set; }
 
     public ImportModalModel(IEquipmentSourceAppService service,

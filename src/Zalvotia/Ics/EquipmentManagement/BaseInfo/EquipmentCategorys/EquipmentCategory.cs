@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentCategorys;
+
+public class EquipmentCategory : BaseInfoEntity;

@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentSources;
+
+public class EquipmentSource : BaseInfoEntity;

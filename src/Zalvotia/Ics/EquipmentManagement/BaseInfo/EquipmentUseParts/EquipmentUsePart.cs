@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentUseParts;
+
+public class EquipmentUsePart : BaseInfoEntity;
