@@ -8,6 +8,7 @@ namespace Zalvotia.Ics.EquipmentManagement.BaseInfo;
 /// 基础资料的查询、新建和修改
 /// </summary>
 public abstract class BaseInfoAppService<TEntity, TEntityDto, TCreateDto, TUpdateDto>
+    : IBaseInfoAppService<TEntityDto, TCreateDto, TUpdateDto>
     where TEntity : BaseInfoEntity
 {
     protected readonly EquipmentManagementDbContext _dbContext;

@@ -3,14 +3,8 @@ using Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentSources.Dtos;
 
 namespace Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentSources;
 
-public interface IEquipmentSourceAppService
+public interface IEquipmentSourceAppService : IBaseInfoAppService<EquipmentSourceDto, CreateEquipmentSourceDto, UpdateEquipmentSourceDto>
 {
-    Task<EquipmentSourceDto> GetAsync(Guid id);
-
-    Task<EquipmentSourceDto> CreateAsync(CreateEquipmentSourceDto input);
-
-    Task<EquipmentSourceDto> UpdateAsync(Guid id, UpdateEquipmentSourceDto input);
-
     Task<List<EquipmentSourceDto>> GetListAsync(string? name, string? no);
 
     Task<List<EquipmentSourceDto>> ImportCreateOrUpdateEquipmentSources(FileInfoModel file);

@@ -1,24 +1,9 @@
-using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.EquipmentManagement.BaseInfo.Dtos;
 
 namespace Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentCategorys.Dtos;
 
-public class EquipmentCategoryDto : EntityDto<Guid>
-{
-    public string Name { get; set; } = null!;
+public class EquipmentCategoryDto : BaseInfoDto;
 
-    public string No { get; set; } = null!;
-}
+public class CreateEquipmentCategoryDto : CreateUpdateBaseInfoDto;
 
-public class CreateEquipmentCategoryDto
-{
-    public string Name { get; set; } = null!;
-
-    public string No { get; set; } = null!;
-}
-
-public class UpdateEquipmentCategoryDto
-{
-    public string Name { get; set; } = null!;
-
-    public string No { get; set; } = null!;
-}
+public class UpdateEquipmentCategoryDto : CreateUpdateBaseInfoDto;

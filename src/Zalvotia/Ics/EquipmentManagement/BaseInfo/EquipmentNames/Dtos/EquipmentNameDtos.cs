@@ -1,30 +1,18 @@
-using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.EquipmentManagement.BaseInfo.Dtos;
 
 namespace Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentNames.Dtos;
 
-public class EquipmentNameDto : EntityDto<Guid>
+public class EquipmentNameDto : BaseInfoDto
 {
     public Guid EquipmentCategoryId { get; set; }
-
-    public string Name { get; set; } = null!;
-
-    public string No { get; set; } = null!;
 }
 
-public class CreateEquipmentNameDto
+public class CreateEquipmentNameDto : CreateUpdateBaseInfoDto
 {
     public Guid EquipmentCategoryId { get; set; }
-
-    public string Name { get; set; } = null!;
-
-    public string No { get; set; } = null!;
 }
 
-public class UpdateEquipmentNameDto
+public class UpdateEquipmentNameDto : CreateUpdateBaseInfoDto
 {
     public Guid EquipmentCategoryId { get; set; }
-
-    public string Name { get; set; } = null!;
-
-    public string No { get; set; } = null!;
 }

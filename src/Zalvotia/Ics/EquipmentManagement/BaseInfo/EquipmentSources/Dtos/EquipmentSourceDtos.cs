@@ -1,24 +1,9 @@
-using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.EquipmentManagement.BaseInfo.Dtos;
 
 namespace Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentSources.Dtos;
 
-public class EquipmentSourceDto : EntityDto<Guid>
-{
-    public string Name { get; set; } = null!;
+public class EquipmentSourceDto : BaseInfoDto;
 
-    public string No { get; set; } = null!;
-}
+public class CreateEquipmentSourceDto : CreateUpdateBaseInfoDto;
 
-public class CreateEquipmentSourceDto
-{
-    public string Name { get; set; } = null!;
-
-    public string No { get; set; } = null!;
-}
-
-public class UpdateEquipmentSourceDto
-{
-    public string Name { get; set; } = null!;
-
-    public string No { get; set; } = null!;
-}
+public class UpdateEquipmentSourceDto : CreateUpdateBaseInfoDto;

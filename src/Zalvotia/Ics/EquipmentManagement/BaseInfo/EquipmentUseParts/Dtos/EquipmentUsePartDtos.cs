@@ -1,17 +1,7 @@
-using Volo.Abp.Application.Dtos;
+using Zalvotia.Ics.EquipmentManagement.BaseInfo.Dtos;
 
 namespace Zalvotia.Ics.EquipmentManagement.BaseInfo.EquipmentUseParts.Dtos;
 
-public class EquipmentUsePartDto : EntityDto<Guid>
-{
-    public string Name { get; set; } = null!;
+public class EquipmentUsePartDto : BaseInfoDto;
 
-    public string No { get; set; } = null!;
-}
-
-public class CreateUpdateEquipmentUsePartDto
-{
-    public string Name { get; set; } = null!;
-
-    public string No { get; set; } = null!;
-}
+public class CreateUpdateEquipmentUsePartDto : CreateUpdateBaseInfoDto;
