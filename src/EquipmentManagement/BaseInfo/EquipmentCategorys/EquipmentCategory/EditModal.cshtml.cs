@@ -32,8 +32,8 @@ public class EditModalModel : EquipmentManagementPageModel
 	/// </summary>
 	public virtual async Task OnGetAsync()
 	{
-		var EquipmentCategoryDto = await _service.GetAsync(Id);
-		ViewModel = ObjectMapper.Map<EquipmentCategoryDto, EditEquipmentCategoryViewModel>(EquipmentCategoryDto);
+		var equipmentCategoryDto = await _service.GetAsync(Id);
+		ViewModel = ObjectMapper.Map<EquipmentCategoryDto, EditEquipmentCategoryViewModel>(equipmentCategoryDto);
 	}
 
 	public virtual async Task<IActionResult> OnPostAsync()
