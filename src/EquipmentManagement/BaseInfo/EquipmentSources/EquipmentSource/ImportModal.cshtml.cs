@@ -55,7 +55,7 @@ public class ImportModalModel : EquipmentManagementPageModel
     /// </summary>
     public virtual async Task<IActionResult> OnPostAsync()
     {
-        _logger.LogInformation($"OnPostAsync()");
+        _logger.LogInformation("OnPostAsync()");
 
         try
         {
@@ -85,7 +85,7 @@ public class ImportModalModel : EquipmentManagementPageModel
             // Must complete before the import call, which locates the file only through its token.
             await _tempBlobContainer.SaveAsync(fileDto.FileToken, fileBytes);
 
-            var importResult = await _equipmentSourceAppService.ImportCreateOrUpdateEquipmentSources(fileDto);
+            await _equipmentSourceAppService.ImportCreateOrUpdateEquipmentSources(fileDto);
         }
         catch (UserFriendlyException e)
         {
